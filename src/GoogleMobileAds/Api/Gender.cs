@@ -1,0 +1,15 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Represents the user's gender.
+    /// </summary>
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown is 0, the default for an unset value.
+        /// </summary>
+        Unknown = 0,
+        Male = 1,
+        Female = 2
+    }
+}
