@@ -20,7 +20,7 @@ public class SplashScreen : MonoBehaviour {
 			googleAnalytics.LogScreen("Horror_Forest_Zombie_Killer_Splash_Screen");
 			splashScreenShown = true;
 			splashImage.SetActive(true);
-			StartCoroutine(DoStuff());
+			StartCoroutine(LoadMenu());
 		}
 		else
 		{
@@ -28,7 +28,7 @@ public class SplashScreen : MonoBehaviour {
 			Application.Quit ();
 		}
 	}
-	IEnumerator DoStuff() {
+	IEnumerator LoadMenu() {
 		yield return new WaitForSeconds(1); 
 		// Scene 1 in build order is expected to be the menu.
 		Application.LoadLevel(1);
