@@ -21,8 +21,7 @@ public class PopScoreScript : MonoBehaviour
 	{
 		// Scaling by frame time keeps the rise at 1.1 units per second whatever the frame rate, so
 		// about 0.8 units before removal.
-		var speedCorrectedTransform = Time.deltaTime * speed;
-		transform.Translate (0f, speedCorrectedTransform, 0f);
+		transform.Translate (0f, Time.deltaTime * speed, 0f);
 	}
 
 	IEnumerator DestroyAfter (float seconds)
