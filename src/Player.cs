@@ -69,7 +69,7 @@ public class Player : MonoBehaviour
 			RaycastHit hit ;
 			// The ray starts at the muzzle but aims along the camera's forward, up to 100 units,
 			// against m_layer only.
-			bool result = Physics.Raycast(m_muzzlepoint.position,m_camTransform.TransformDirection(Vector3.forward),out hit,100,(int)m_layer) ;
+			bool result = Physics.Raycast(m_muzzlepoint.position,m_camTransform.TransformDirection(Vector3.forward),out hit,100,m_layer) ;
 			
 			GameObject muzzle = Instantiate(muzzleEffect,muzzleEffectPlace[LevelScore.getLevelWeaponUnlocked()].transform.position,muzzleEffectPlace[LevelScore.getLevelWeaponUnlocked()].transform.rotation);
 			muzzle.transform.parent = muzzleEffectPlace[LevelScore.getLevelWeaponUnlocked()].transform;
