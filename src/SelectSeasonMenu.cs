@@ -1,3 +1,4 @@
+using Assets.Scripts;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -6,7 +7,7 @@ public class SelectSeasonMenu : MonoBehaviour
 	public GameObject Level2Lock, Level3Lock, Level4Lock, Level5Lock;
 	public GameObject Level1Score, Level2Score, Level3Score, Level4Score, Level5Score;
 	public Button Level2, Level3, Level4, Level5;
-	public int gameToughLevel = 1;
+	public int gameToughLevel = Constants.EASY;
 	private int highScore;
 	private const int highScoreForLevel = 30;
 	private Text scoreText;
